@@ -7,8 +7,8 @@ namespace PrintToLocalFile
 {
     class Program
     {
-        public static string OutputPath = @"..\..\..\OutputFiles\"; //change if computer cannot find files
-        public static string InputPath = @"..\..\..\InputFiles\"; //^^^
+        public static string OutputPath = @"../../../OutputFiles/"; //change if computer cannot find files
+        public static string InputPath = @"../../../InputFiles/"; //^^^
 
         static void Main(string[] args)
         {
